@@ -31,7 +31,7 @@ namespace SyriVia
             {
                 Monitor.Enter(lockObject);
                 string path=AppDomain.CurrentDomain.BaseDirectory;
-                DirectoryInfo di =new DirectoryInfo(path+@"\log\");
+                DirectoryInfo di =new DirectoryInfo(Path.Combine(path, "log"));
                 if ( ! di.Exists )
                 {
                     di.Create();
